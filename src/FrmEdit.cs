@@ -6,11 +6,9 @@ using System.Text;
 using System.Windows.Forms;
 
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
@@ -360,7 +358,7 @@ namespace Avatar
             fSQL.Append(AddReceiptMain());
             fSQL.Append(AddReceiptDetail());
             fSQL.Append(ReceiptHelper.AddStudent());//自动保存学生信息
-            fSQL.Append(AHelper.AddCourse());//自动保存课程信息
+            fSQL.Append(ReceiptHelper.AddCourse());//自动保存课程信息
             // IsSaveSuccess is set only when there is SQL to run; otherwise it keeps its previous
             // value.
             if (fSQL.Length > 0) ALLHelper.IsSaveSuccess = DBHelper.Insert(fSQL);
