@@ -394,9 +394,9 @@ namespace Avatar
                 #region ==========1，开单号，基本信息==========
 
                 #region 开单号
-                    // On row 0 the number comes from ReceiptNoHelper. Later rows advance the
-                    // ReceiptNo state locally and format through CreateNewReceiptNo.
-                    if (i == 0)
+                    // The first filled row gets its number from ReceiptNoHelper. Later rows advance
+                    // the ReceiptNo state locally and format through CreateNewReceiptNo.
+                    if (mainIDList == "")
                     {
                         ReceiptMain.ReceiptNo = ReceiptNoHelper.GetReceiptNo();
                     }

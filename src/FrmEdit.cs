@@ -91,6 +91,8 @@ namespace Avatar
             barBtnCleanAll.ItemClick += popupMenuItem_ItemClick;
 
             CtrlHelper.InitDateEditStyle(deReceiptDate);
+            // The date starts at now, so a hand-set date begins from today rather than empty.
+            deReceiptDate.DateTime = DateTime.Now;
 
             // The column setup runs after the handlers are attached. Saving the style from width
             // or order changes may therefore also run during this setup.
