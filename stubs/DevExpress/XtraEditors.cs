@@ -384,7 +384,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopupControl()
         {
-            ListBox list = new ListBox { BorderStyle = BorderStyle.None, IntegralHeight = false, Font = Font };
+            ListBox list = new ListBox { BorderStyle = BorderStyle.FixedSingle, IntegralHeight = false, Font = Font };
             foreach (object item in properties.Items) list.Items.Add(item);
             list.Size = new Size(Math.Max(Width, 100), Math.Min(240, (Font.Height + 4) * Math.Max(1, properties.Items.Count) + 6));
             list.SelectedIndex = selectedIndex;

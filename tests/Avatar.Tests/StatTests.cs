@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -118,7 +117,7 @@ namespace Avatar.Tests
 
             // The save dialog is answered here: the closer is held off until the name is filled in
             // and accepted, then closes the message that says where the file went.
-            Timer closer = (Timer)typeof(TestEnv).GetField("closer", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Timer closer = TestEnv.Closer;
             closer.Stop();
             Timer answer = new Timer { Interval = 50 };
             answer.Tick += (s, e) =>

@@ -18,7 +18,8 @@ namespace Avatar.Tests
     public static class TestEnv
     {
         public static List<string> Dialogs = new List<string>();
-        private static Timer closer;
+        /// <summary>The dialog closer; a test that answers a dialog itself stops it meanwhile.</summary>
+        public static Timer Closer;
 
         public static void Reset()
         {
@@ -35,9 +36,9 @@ namespace Avatar.Tests
             ALLHelper.IsSaveSuccess = ALLHelper.IsPreview = ALLHelper.IsEdit = false;
 
             Dialogs.Clear();
-            closer?.Dispose();
-            closer = new Timer { Interval = 50 };
-            closer.Tick += (s, e) =>
+            Closer?.Dispose();
+            Closer = new Timer { Interval = 50 };
+            Closer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
@@ -45,7 +46,7 @@ namespace Avatar.Tests
                     f.Close();
                 }
             };
-            closer.Start();
+            Closer.Start();
         }
 
         /// <summary>Shows the main window as Program does after a login; it opens FrmList and FrmEdit.</summary>
