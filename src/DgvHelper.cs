@@ -190,6 +190,17 @@ namespace Avatar
         }
 
         /// <summary>
+        /// 从 from 行起第一个 col1、col2 都为空的行（与 FrmBatchCreate 判断空行相同）；没有空行时在末尾添加一行
+        /// </summary>
+        public static int NextEmptyRow(DataGridView dgv, int from, string col1, string col2)
+        {
+            int row = from;
+            while (row < dgv.RowCount && !string.IsNullOrEmpty(GetString(dgv, row, col1) + GetString(dgv, row, col2))) row++;
+            if (row == dgv.RowCount) dgv.Rows.Add();
+            return row;
+        }
+
+        /// <summary>
         /// 在末尾添加 n 行空行
         /// </summary>
         public static void AddRows(DataGridView dgv, int n)

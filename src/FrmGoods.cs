@@ -39,11 +39,7 @@ namespace Avatar
             int row = 0;
             foreach (DataGridViewRow r in dgvGoods.Rows.Cast<DataGridViewRow>().Where(x => Convert.ToBoolean(x.Cells["Choose"].Value)))
             {
-                // An empty row is one whose GoodsNo and GoodsName are both blank, as FrmBatchCreate counts it.
-                while (row < dgvDetail.RowCount
-                    && !string.IsNullOrEmpty(DgvHelper.GetString(dgvDetail, row, "GoodsNo") + DgvHelper.GetString(dgvDetail, row, "GoodsName")))
-                    row++;
-                if (row == dgvDetail.RowCount) dgvDetail.Rows.Add();
+                row = DgvHelper.NextEmptyRow(dgvDetail, row, "GoodsNo", "GoodsName");
 
                 int i = r.Index;
                 dgvDetail.Rows[row].Cells["GoodsNo"].Value = DgvHelper.GetString(dgvGoods, i, "GoodsNo");

@@ -39,11 +39,7 @@ namespace Avatar
             int row = 0;
             foreach (DataGridViewRow r in dgvStudent.Rows.Cast<DataGridViewRow>().Where(x => Convert.ToBoolean(x.Cells["Choose"].Value)))
             {
-                // An empty row is one whose Grade and StudentName are both blank, as FrmBatchCreate counts it.
-                while (row < dgvMain.RowCount
-                    && !string.IsNullOrEmpty(DgvHelper.GetString(dgvMain, row, "Grade") + DgvHelper.GetString(dgvMain, row, "StudentName")))
-                    row++;
-                if (row == dgvMain.RowCount) dgvMain.Rows.Add();
+                row = DgvHelper.NextEmptyRow(dgvMain, row, "Grade", "StudentName");
 
                 int i = r.Index;
                 dgvMain.Rows[row].Cells["Grade"].Value = DgvHelper.GetString(dgvStudent, i, "Grade");

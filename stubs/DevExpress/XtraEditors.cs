@@ -129,10 +129,13 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
 
+        /// <summary>The rows of DataSource (a DataView or a DataTable), or null.</summary>
+        internal DataView View => DataSource as DataView ?? (DataSource as DataTable)?.DefaultView;
+
         /// <summary>The data source's row whose ValueMember equals the key, or null.</summary>
         public DataRowView GetRowByKeyValue(object key)
         {
-            DataView view = DataSource as DataView ?? (DataSource as DataTable)?.DefaultView;
+            DataView view = View;
             if (view == null || key == null || string.IsNullOrEmpty(ValueMember)) return null;
             return view.Cast<DataRowView>().FirstOrDefault(r => Convert.ToString(r[ValueMember]) == Convert.ToString(key));
         }
@@ -222,8 +225,13 @@ namespace DevExpress.XtraEditors
             base.OnPaint(e);
             int x = Width - ArrowWidth;
             e.Graphics.DrawLine(SystemPens.ControlDark, x, 4, x, Height - 5);
-            int cx = x + ArrowWidth / 2, cy = Height / 2;
-            e.Graphics.FillPolygon(Enabled ? SystemBrushes.ControlText : SystemBrushes.GrayText,
+            DrawArrow(e.Graphics, x + ArrowWidth / 2, Height / 2, Enabled);
+        }
+
+        /// <summary>The small down arrow centred on (cx, cy), grey when disabled.</summary>
+        internal static void DrawArrow(Graphics g, int cx, int cy, bool enabled)
+        {
+            g.FillPolygon(enabled ? SystemBrushes.ControlText : SystemBrushes.GrayText,
                 new[] { new Point(cx - 4, cy - 2), new Point(cx + 4, cy - 2), new Point(cx, cy + 3) });
         }
     }
@@ -277,12 +285,7 @@ namespace DevExpress.XtraEditors
             Controls.Add(box);
             Controls.Add(arrow);
             arrow.Click += (s, e) => ShowPopup();
-            arrow.Paint += (s, e) =>
-            {
-                int cx = arrow.Width / 2, cy = arrow.Height / 2;
-                e.Graphics.FillPolygon(arrow.Enabled ? SystemBrushes.ControlText : SystemBrushes.GrayText,
-                    new[] { new Point(cx - 4, cy - 2), new Point(cx + 4, cy - 2), new Point(cx, cy + 3) });
-            };
+            arrow.Paint += (s, e) => DropDownButton.DrawArrow(e.Graphics, arrow.Width / 2, arrow.Height / 2, arrow.Enabled);
             box.TextChanged += (s, e) => OnTextChanged(e);
             box.KeyDown += (s, e) => { if (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down)) ShowPopup(); };
             GetProperties().Appearance.Changed = () => { GetProperties().Appearance.ApplyTo(box); UpdateBackColor(); };
@@ -337,6 +340,12 @@ namespace DevExpress.XtraEditors
             content.Focus();
         }
 
+        /// <summary>The size of a drop-down list of count items: as wide as the editor, at most 240 high.</summary>
+        protected Size ListSize(int count)
+        {
+            return new Size(Math.Max(Width, 100), Math.Min(240, (Font.Height + 4) * Math.Max(1, count) + 6));
+        }
+
         public void ClosePopup()
         {
             drop?.Close();
@@ -386,7 +395,7 @@ namespace DevExpress.XtraEditors
         {
             ListBox list = new ListBox { BorderStyle = BorderStyle.FixedSingle, IntegralHeight = false, Font = Font };
             foreach (object item in properties.Items) list.Items.Add(item);
-            list.Size = new Size(Math.Max(Width, 100), Math.Min(240, (Font.Height + 4) * Math.Max(1, properties.Items.Count) + 6));
+            list.Size = ListSize(properties.Items.Count);
             list.SelectedIndex = selectedIndex;
             Action pick = () =>
             {
@@ -438,7 +447,7 @@ namespace DevExpress.XtraEditors
             CheckedListBox list = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None, IntegralHeight = false, Font = Font };
             foreach (CheckedListBoxItem item in properties.Items)
                 list.Items.Add(item, item.CheckState == CheckState.Checked);
-            list.Size = new Size(Math.Max(Width, 100), Math.Min(240, (Font.Height + 4) * Math.Max(1, properties.Items.Count) + 6));
+            list.Size = ListSize(properties.Items.Count);
             list.ItemCheck += (s, e) =>
             {
                 properties.Items[e.Index].CheckState = e.NewValue;
@@ -557,7 +566,7 @@ namespace DevExpress.XtraEditors
         private object KeyOf(string text)
         {
             if (string.IsNullOrEmpty(text)) return null;
-            DataView view = properties.DataSource as DataView ?? (properties.DataSource as DataTable)?.DefaultView;
+            DataView view = properties.View;
             DataRowView row = view == null || string.IsNullOrEmpty(properties.DisplayMember) ? null
                 : view.Cast<DataRowView>().FirstOrDefault(r => Convert.ToString(r[properties.DisplayMember]) == text);
             return row != null ? row[properties.ValueMember] : text;
