@@ -158,6 +158,7 @@ namespace Avatar
         public static void CleanCurrRow(DataGridView dgv)
         {
             if (dgv.CurrentRow == null) return;
+            dgv.EndEdit();
             foreach (DataGridViewCell cell in dgv.CurrentRow.Cells) cell.Value = null;
         }
 

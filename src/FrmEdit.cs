@@ -1413,6 +1413,7 @@ namespace Avatar
                 txtTotal.Text = dtMain.Rows[0]["Total"].ToString();
                 txtActualTotal.Text = dtMain.Rows[0]["ActualTotal"].ToString();
                 cbbStatus.Text = dtMain.Rows[0]["Status"].ToString();
+                cbbMainRemark.Text = dtMain.Rows[0]["MainRemark"].ToString();
 
             }
             #endregion

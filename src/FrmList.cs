@@ -80,7 +80,7 @@ namespace Avatar
         }
 
         /// <summary>
-        /// 预览或打印选中的收据，再刷新列表以显示打印次数
+        /// 预览或打印选中的收据，打印次数随即显示在列表中
         /// </summary>
         private void PrintSelected(bool preview)
         {
@@ -93,7 +93,6 @@ namespace Avatar
             ReceiptMain.Id = ids;
             ALLHelper.IsPreview = preview;
             ReportHelper.PrintReport();
-            BindReceiptMain();
         }
         #endregion
     }

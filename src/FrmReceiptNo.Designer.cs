@@ -37,7 +37,7 @@ namespace Avatar
             // 
             this.numNumLong.Location = new System.Drawing.Point(120, 20);
             this.numNumLong.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            this.numNumLong.Maximum = new decimal(new int[] { 9, 0, 0, 0 });
+            this.numNumLong.Maximum = new decimal(new int[] { 8, 0, 0, 0 });
             this.numNumLong.Name = "numNumLong";
             this.numNumLong.Size = new System.Drawing.Size(80, 21);
             this.numNumLong.Value = new decimal(new int[] { 4, 0, 0, 0 });

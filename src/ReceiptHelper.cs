@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -21,7 +20,7 @@ namespace Avatar
     {
         #region InitTranslate 界面翻译
         /// <summary>
-        /// 把窗体上在 tb_Translate 中找到的标题（控件、布局项、菜单项、表格列）换成译文
+        /// 把窗体上在 tb_Translate 中找到的标题（控件、布局项、表格列）换成译文；菜单项不译，界面按菜单标题区分其动作
         /// </summary>
         public static void InitTranslate(Form form)
         {
@@ -35,13 +34,12 @@ namespace Avatar
 
             form.Text = Translate(dict, form.Text);
 
-            // The designer keeps every control, layout item, bar item and grid column of the form
+            // The designer keeps every control, layout item and grid column of the form
             // in a field, so walking the fields reaches them all.
             foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
             {
                 object value = field.GetValue(form);
                 if (value is BaseLayoutItem item) item.Text = Translate(dict, item.Text);
-                else if (value is BarItem barItem) barItem.Caption = Translate(dict, barItem.Caption);
                 else if (value is GridView view)
                 {
                     foreach (GridColumn gridColumn in view.Columns) gridColumn.Caption = Translate(dict, gridColumn.Caption);

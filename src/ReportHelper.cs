@@ -30,7 +30,8 @@ namespace Avatar
         /// Fills the default template (tb_Template.IsDefault = 'True') once for each receipt in
         /// ReceiptMain.Id (a quoted id or a comma-joined list of them), then previews
         /// (ALLHelper.IsPreview) or prints to the default printer, and counts the print on each
-        /// receipt. No template, or no printer when printing: a message and nothing else.
+        /// receipt, shown at once in the record list. No template, or no printer when printing: a
+        /// message and nothing else.
         /// </summary>
         public static void PrintReport()
         {
@@ -100,6 +101,7 @@ namespace Avatar
             DBHelper.Update(SQL,
                 new SQLiteParameter("@PrintLastMan", CurrentUser.Username),
                 new SQLiteParameter("@PrintLastTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")));
+            FrmList.Instance?.BindReceiptMain();
             #endregion
         }
         #endregion

@@ -172,7 +172,9 @@ namespace Avatar.Tests
             Cell(f, 0, "GoodsName", "a");
             Cell(f, 1, "GoodsName", "b");
             d.CurrentCell = d.Rows[0].Cells["GoodsName"];
+            d.BeginEdit(false); // under Mono a right-click on the current cell starts editing it
             Get<BarButtonItem>(f, "barBtnCleanSelected").PerformClick();
+            d.EndEdit();
             Assert.Equal(new[] { "", "b" }, new[] { Cell(f, 0, "GoodsName"), Cell(f, 1, "GoodsName") });
             Get<BarButtonItem>(f, "barBtnCleanAll").PerformClick();
             Assert.Equal("", Cell(f, 1, "GoodsName"));
@@ -246,6 +248,13 @@ namespace Avatar.Tests
             Assert.Equal(next, Get<Label>(frm, "lblNextNo").Text);
             Assert.Equal(6, IniHelper.GetInt("Main", "NumLong", 4));
 
+            // The longest plain number the window allows still steps past a saved one.
+            Get<NumericUpDown>(frm, "numNumLong").Value = Get<NumericUpDown>(frm, "numNumLong").Maximum;
+            Get<CheckBox>(frm, "chkOverAgain").Checked = false;
+            TestEnv.Call(frm, "btnSave_Click", null, EventArgs.Empty);
+            DBHelper.Insert(new StringBuilder("insert into tb_ReceiptMain (Id, ReceiptNo) values ('x', '" + f.lblReceiptNo.Text + "')"));
+            Assert.False(ReceiptNoHelper.ExistsReceiptNo(ReceiptNoHelper.GetReceiptNo()));
+
             TestEnv.Dialogs.Clear();
             CurrentUser.Power = "操作员";
             Raise(f.lblReceiptNo, "OnDoubleClick", EventArgs.Empty);
@@ -256,11 +265,17 @@ namespace Avatar.Tests
         [Fact]
         public void TranslateTableChangesMatchingCaptions()
         {
-            FrmEdit f = Start("insert into tb_Translate values ('开单', 'Save'), ('班级信息', 'Class'), ('商品名称', 'Goods');");
+            FrmEdit f = Start("insert into tb_Translate values ('开单', 'Save'), ('班级信息', 'Class'), ('商品名称', 'Goods'), ('清空选中明细', '清除本行');");
             Assert.Equal("Save", Get<SimpleButton>(f, "btnAdd").Text);
             Assert.Equal("Class", Get<LayoutControlItem>(f, "itemGrade").Text);
             Assert.Equal("Goods", f.dgvDetail.Columns["GoodsName"].HeaderText);
             Assert.Equal("清空", Get<SimpleButton>(f, "btnClean").Text);
+
+            // Menu items keep their captions, by which the screen tells them apart.
+            Cell(f, 0, "GoodsName", "a");
+            f.dgvDetail.CurrentCell = f.dgvDetail.Rows[0].Cells["GoodsName"];
+            Get<BarButtonItem>(f, "barBtnCleanSelected").PerformClick();
+            Assert.Equal("", Cell(f, 0, "GoodsName"));
         }
     }
 }

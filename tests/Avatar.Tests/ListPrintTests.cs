@@ -79,19 +79,22 @@ namespace Avatar.Tests
             TestEnv.Reset();
             TestEnv.StartMain();
             FillEdit("甲", 100);
+            FrmEdit e = FrmEdit.Instance;
+            TestEnv.Get<Control>(e, "cbbMainRemark").Text = "全额缴费";
             FillEdit("乙", 200);
             Choose(1);
             Click("btnEdit");
 
-            FrmEdit e = FrmEdit.Instance;
             Assert.Same(e, FrmMain.Instance.ActiveMdiChild);
             Assert.Equal("0001", e.lblReceiptNo.Text);
             Assert.Equal("甲", TestEnv.Get<Control>(e, "cbbStudentName").Text);
             Assert.Equal("学费", e.dgvDetail.Rows[0].Cells["GoodsName"].Value);
+            Assert.Equal("", TestEnv.Get<Control>(e, "cbbMainRemark").Text);
             e.dgvDetail.Rows[0].Cells["GoodsPrice"].Value = 150;
             TestEnv.Call(e, "btnEdit_Click", e.btnEdit, EventArgs.Empty);
 
             Assert.Equal("150|200", Column("Total"));
+            Assert.Equal("|全额缴费", Column("MainRemark"));
             Assert.Equal("1|0", Column("DataEditCount"));
             Assert.Equal("admin", Column("DataLastEditor", "select * from tb_ReceiptMain where ReceiptNo = '0001'"));
             Assert.Equal(2, BatchTests.Query("select * from tb_ReceiptDetail").Rows.Count);
@@ -115,6 +118,7 @@ namespace Avatar.Tests
             Assert.Equal("简单收据 甲", ReportHelper.Pages.Single().Trim());
             Assert.Equal(new[] { "打印预览" }, TestEnv.Dialogs);
             Assert.Equal("1", Column("PrintCount"));
+            Assert.Equal("1", ListColumn("PrintCount"));
         }
 
         [Fact]
