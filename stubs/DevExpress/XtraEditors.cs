@@ -277,8 +277,14 @@ namespace DevExpress.XtraEditors
     {
         protected readonly TextBox box = new TextBox { Dock = DockStyle.Fill };
         private readonly Button arrow = new Button { Dock = DockStyle.Right, Width = 20, TabStop = false };
-        private ToolStripDropDown drop;
+        private Drop drop;
         private bool readOnly;
+
+        /// <summary>A drop-down that closes as Escape closes it, which under Mono also gives the keyboard back.</summary>
+        private class Drop : ToolStripDropDown
+        {
+            public void Dismiss() => ProcessDialogKey(Keys.Escape);
+        }
 
         protected PopupBaseEdit()
         {
@@ -334,7 +340,7 @@ namespace DevExpress.XtraEditors
             if (readOnly) return;
             Control content = CreatePopupControl();
             drop?.Dispose();
-            drop = new ToolStripDropDown { Padding = Padding.Empty };
+            drop = new Drop { Padding = Padding.Empty };
             drop.Items.Add(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty, Font = Font });
             drop.Show(this, new Point(0, Height));
             content.Focus();
@@ -348,7 +354,7 @@ namespace DevExpress.XtraEditors
 
         public void ClosePopup()
         {
-            drop?.Close();
+            drop?.Dismiss();
         }
 
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
