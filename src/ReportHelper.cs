@@ -21,8 +21,9 @@ namespace Avatar
         /// </summary>
         public static List<string> Pages = new List<string>();
 
-        // A page in hundredths of an inch (A4), the unit that PrintDocument uses.
-        private static readonly Size PageSize = new Size(827, 1169);
+        // A page in points (A4), the unit it is drawn in; the margin is in hundredths of an inch,
+        // the unit that PrintDocument uses.
+        private static readonly Size PageSize = new Size(595, 842);
         private const int PageMargin = 60;
 
         #region PrintReport 预览或打印
@@ -148,13 +149,18 @@ namespace Avatar
 
         #region DrawPage 绘制一页
         /// <summary>
-        /// The page text from its top left corner, unclipped, so a long line is not cut at the margin.
+        /// The page text from its top left corner (in hundredths of an inch), unclipped, so a long
+        /// line is not cut at the margin. It is drawn in points with an 11-point font sized in page
+        /// units: Mono's printer graphics draws in points whatever its PageUnit says and enlarges
+        /// fonts sized in points, so this is the way that gives the same page on every printer and
+        /// on the 72-dpi preview.
         /// </summary>
         private static void DrawPage(Graphics g, string text, Point origin)
         {
-            using (Font font = new Font(FontFamily.GenericMonospace, 11f))
+            g.PageUnit = GraphicsUnit.Point;
+            using (Font font = new Font(FontFamily.GenericMonospace, 11f, FontStyle.Regular, GraphicsUnit.World))
             {
-                g.DrawString(text, font, Brushes.Black, origin);
+                g.DrawString(text, font, Brushes.Black, origin.X * 0.72f, origin.Y * 0.72f);
             }
         }
         #endregion
@@ -176,6 +182,7 @@ namespace Avatar
                 for (int i = 0; i < Pages.Count; i++)
                 {
                     Bitmap bmp = new Bitmap(PageSize.Width, PageSize.Height);
+                    bmp.SetResolution(72, 72);
                     using (Graphics g = Graphics.FromImage(bmp))
                     {
                         g.Clear(Color.White);
