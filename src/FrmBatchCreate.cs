@@ -13,6 +13,10 @@ namespace Avatar
         /// grids. Each new FrmBatchCreate replaces it.
         /// </summary>
         public static FrmBatchCreate Instance;
+        /// <summary>
+        /// The pick-list searches now wired to the editing boxes of dgvMain and dgvDetail.
+        /// </summary>
+        private EventHandler popupSearch, goodsSearch;
         public FrmBatchCreate()
         {
             Instance = this;
@@ -331,11 +335,10 @@ namespace Avatar
                 ReceiptDetail.ActualSubTotal = Goods.DiscountPrice * ReceiptDetail.Num;
                 ReceiptMain.Total += ReceiptDetail.SubTotal;
                 ReceiptMain.ActualTotal += ReceiptDetail.ActualSubTotal;
-                // A subtotal cell is written only when the subtotal is above zero. A row that
-                // drops to 0 keeps its previous subtotal text in the grid, although 0 is what goes
-                // into the totals.
-                if (ReceiptDetail.SubTotal > 0) dgvDetail.Rows[i].Cells["SubTotal"].Value = ReceiptDetail.SubTotal;
-                if (ReceiptDetail.ActualSubTotal > 0) dgvDetail.Rows[i].Cells["ActualSubTotal"].Value = ReceiptDetail.ActualSubTotal;
+                // Every row's subtotals are written back. A zero one leaves the cell empty, so a
+                // blank row stays blank and a row dropped to 0 keeps no old subtotal.
+                dgvDetail.Rows[i].Cells["SubTotal"].Value = ReceiptDetail.SubTotal != 0 ? (object)ReceiptDetail.SubTotal : null;
+                dgvDetail.Rows[i].Cells["ActualSubTotal"].Value = ReceiptDetail.ActualSubTotal != 0 ? (object)ReceiptDetail.ActualSubTotal : null;
             }
 
             for (int i = 0; i < dgvMain.RowCount; i++)
@@ -379,6 +382,8 @@ namespace Avatar
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
+            // The flag starts false, so only this save can let a print follow.
+            ALLHelper.IsSaveSuccess = false;
             StringBuilder sb = new StringBuilder();
             string mainIDList = "";//要操作的学生/课程明细的ID集合
             for (int i = 0; i < dgvMain.RowCount; i++)
@@ -440,11 +445,12 @@ namespace Avatar
                     // The total is read back from the grid, as filled in by CalcTotalMoney, and
                     // not recomputed here.
                     ReceiptMain.Total = DgvHelper.GetDecimal(dgvMain, i, "Total");
-                    // A total of zero or less stops the loop. Rows already processed remain in sb
-                    // and are still saved below; this row and later rows are not.
+                    // A total of zero or less stops the loop and empties sb, so no receipt of the
+                    // batch is saved or printed.
                     if (ReceiptMain.Total <= 0)
                     {
                         MT.Error("合计金额不能小于或等于 0 ，\n\n 填写下面的单据明细会自动计算出合计金额！");
+                        sb.Clear();
                         break;//跳出for循环
                     }
                     ReceiptMain.TotalBig = RMBHelper.MoneyToCHS(ReceiptMain.Total);
@@ -662,8 +668,8 @@ namespace Avatar
             }
             #region ==========保存操作==========
 
-            // If no row was filled, sb stays empty and nothing is saved or refreshed.
-            // IsSaveSuccess keeps whatever value it had.
+            // If no row was filled, or a total was rejected, sb is empty and nothing is saved or
+            // refreshed. IsSaveSuccess stays false.
             if (sb.Length > 0)
             {
                 mainIDList = mainIDList.Substring(0, mainIDList.Length - 1);//去掉最后一个 逗号
@@ -836,11 +842,14 @@ namespace Avatar
             // the matching popup query with the typed text.
             if (e.Control is TextBox)
             {
+                // The grid reuses one editing box, so the search wired for an earlier cell is
+                // taken off first.
+                (e.Control as TextBox).TextChanged -= popupSearch;
                 string currName = dgvMain.CurrentCell.OwningColumn.Name;
                 if (currName == "Grade")
                 {
                     TextBox tb = e.Control as TextBox;
-                    tb.TextChanged += (object sender1, EventArgs e1) =>
+                    tb.TextChanged += popupSearch = (object sender1, EventArgs e1) =>
                     {
                         InitPopupStudent((sender1 as TextBox).Text);
                     };
@@ -848,7 +857,7 @@ namespace Avatar
                 if (currName == "Major")
                 {
                     TextBox tb = e.Control as TextBox;
-                    tb.TextChanged += (object sender1, EventArgs e1) =>
+                    tb.TextChanged += popupSearch = (object sender1, EventArgs e1) =>
                     {
                         InitPopupCourse((sender1 as TextBox).Text);
                     };
@@ -856,7 +865,7 @@ namespace Avatar
                 if (currName == "Paytype")
                 {
                     TextBox tb = e.Control as TextBox;
-                    tb.TextChanged += (object sender1, EventArgs e1) =>
+                    tb.TextChanged += popupSearch = (object sender1, EventArgs e1) =>
                     {
                         InitPopupPaytype((sender1 as TextBox).Text);
                     };
@@ -864,7 +873,7 @@ namespace Avatar
                 if (currName == "Payee")
                 {
                     TextBox tb = e.Control as TextBox;
-                    tb.TextChanged += (object sender1, EventArgs e1) =>
+                    tb.TextChanged += popupSearch = (object sender1, EventArgs e1) =>
                     {
                         InitPopupUser((sender1 as TextBox).Text);
                     };
@@ -965,11 +974,12 @@ namespace Avatar
         {
             if (e.Control is TextBox)
             {
+                (e.Control as TextBox).TextChanged -= goodsSearch;
                 string currName = dgvDetail.CurrentCell.OwningColumn.Name;
                 if (currName == "GoodsNo")
                 {
                     TextBox tb = e.Control as TextBox;
-                    tb.TextChanged += (object sender1, EventArgs e1) =>
+                    tb.TextChanged += goodsSearch = (object sender1, EventArgs e1) =>
                     {
                         InitPopupGoods((sender1 as TextBox).Text);
                     };

@@ -20,9 +20,10 @@ namespace Avatar
             DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
             DevExpress.Utils.ToolTipItem toolTipItem1 = new DevExpress.Utils.ToolTipItem();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmEdit));
+            this.components = new System.ComponentModel.Container();
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.cbbMajor = new DevExpress.XtraEditors.GridLookUpEdit();
-            this.barManager1 = new DevExpress.XtraBars.BarManager();
+            this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -76,12 +77,12 @@ namespace Avatar
             this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem10 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem11 = new DevExpress.XtraLayout.LayoutControlItem();
-            this.timerReceiptDate = new System.Windows.Forms.Timer();
-            this.pmTemplate = new DevExpress.XtraBars.PopupMenu();
+            this.timerReceiptDate = new System.Windows.Forms.Timer(this.components);
+            this.pmTemplate = new DevExpress.XtraBars.PopupMenu(this.components);
             this.dgvDetail = new System.Windows.Forms.DataGridView();
             this.dgvGoods = new System.Windows.Forms.DataGridView();
-            this.pmHead = new DevExpress.XtraBars.PopupMenu();
-            this.pmDetail = new DevExpress.XtraBars.PopupMenu();
+            this.pmHead = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.pmDetail = new DevExpress.XtraBars.PopupMenu(this.components);
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();
             this.layoutControl1.SuspendLayout();

@@ -25,6 +25,10 @@ namespace Avatar
         /// </summary>
         public static FrmEdit Instance;
         private StringBuilder fSQL = new StringBuilder();
+        /// <summary>
+        /// The goods search now wired to the grid's editing box.
+        /// </summary>
+        private EventHandler goodsSearch;
 
         #endregion
 
@@ -370,9 +374,9 @@ namespace Avatar
             if (sender is SimpleButton && ((sender as SimpleButton).Name == "btnAdd"))
                 if (ALLHelper.IsSaveSuccess) MT.Ok("保存成功，可在【开单记录】界面继续打印");
 
-            // If a receipt was open for editing, adding it as a new receipt also leaves edit mode
-            // and clears the inputs.
-            if (btnEdit.Enabled)
+            // If a receipt was open for editing, saving it as a new receipt also leaves edit mode
+            // and clears the inputs, once the save has succeeded.
+            if (btnEdit.Enabled && ALLHelper.IsSaveSuccess)
             {
                 EndEdit();
             }
@@ -452,7 +456,8 @@ namespace Avatar
         private void btnEdit_Click(object sender, EventArgs e)
         {
             //检查并获取收据主表内容
-            if (!GetMainContent()) return;
+            if (!GetMainContent())
+            { ALLHelper.IsSaveSuccess = false; return; }
 
             // The Id comes from btnEdit.Tag, so the edit button must have been tagged with the
             // receipt being edited before it is clicked.
@@ -638,12 +643,15 @@ namespace Avatar
         {
             if (e.Control is System.Windows.Forms.TextBox)
             {
+                // The grid reuses one editing box, so the search wired for an earlier cell is
+                // taken off first.
+                (e.Control as TextBox).TextChanged -= goodsSearch;
                 // Only the goods number column filters the goods list as the user types.
                 string cellName = dgvDetail.CurrentCell.OwningColumn.Name;
                 if (cellName == "GoodsNo")
                 {
                     TextBox tb = e.Control as TextBox;
-                    tb.TextChanged += new EventHandler((sender1, e1) =>
+                    tb.TextChanged += goodsSearch = new EventHandler((sender1, e1) =>
                     {
                         // Each change in the text reruns the goods search with the typed text.
                         InitPopupGoods(((sender1 as TextBox).Text));
@@ -895,13 +903,10 @@ namespace Avatar
                 // match the printed lines.
                 ReceiptMain.ActualTotal += ReceiptDetail.ActualSubTotal;
 
-                // Only positive results are written back, so a row with no price or quantity keeps
-                // whatever its cells already held.
-                if (Convert.ToDecimal(ReceiptDetail.SubTotal) > 0)
-                    dgvDetail.Rows[i].Cells["SubTotal"].Value = ReceiptDetail.SubTotal;
-
-                if (Convert.ToDecimal(ReceiptDetail.ActualSubTotal) > 0)
-                    dgvDetail.Rows[i].Cells["ActualSubTotal"].Value = ReceiptDetail.ActualSubTotal;
+                // Every row's subtotals are written back. A zero one leaves the cell empty, so a
+                // blank row stays blank and a row dropped to zero keeps no old subtotal.
+                dgvDetail.Rows[i].Cells["SubTotal"].Value = ReceiptDetail.SubTotal != 0 ? (object)ReceiptDetail.SubTotal : null;
+                dgvDetail.Rows[i].Cells["ActualSubTotal"].Value = ReceiptDetail.ActualSubTotal != 0 ? (object)ReceiptDetail.ActualSubTotal : null;
             }
             txtTotal.Text = ReceiptMain.Total.ToString();
             txtActualTotal.Text = ReceiptMain.ActualTotal.ToString();
@@ -930,9 +935,9 @@ namespace Avatar
             ReceiptMain.CreateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             ReceiptMain.Paytype = cbbPaytype.Text;
             ReceiptMain.MainRemark = cbbMainRemark.Text;
-            // The leading "0" lets an empty box parse as 0, and "12.5" still parses as 12.5 after
-            // becoming "012.5".
-            ReceiptMain.Total = Convert.ToDecimal("0" + txtTotal.Text);
+            // An empty box reads as 0, and a negative total stays negative, so both meet the check
+            // below.
+            ReceiptMain.Total = decimal.TryParse(txtTotal.Text, out decimal total) ? total : 0;
             // Only the gross total is checked, so an actual total of zero or less still saves.
             if (ReceiptMain.Total <= 0)
             {
@@ -959,7 +964,7 @@ namespace Avatar
             ReceiptMain.Total_2 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 2);
             ReceiptMain.Total_3 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 1);
 
-            ReceiptMain.ActualTotal = Convert.ToDecimal("0" + txtActualTotal.Text);
+            ReceiptMain.ActualTotal = decimal.TryParse(txtActualTotal.Text, out decimal actualTotal) ? actualTotal : 0;
             ReceiptMain.ActualTotalBig = RMBHelper.MoneyToCHS(ReceiptMain.ActualTotal);
             ReceiptMain.ActualTotal12 = StringHelper.GetDigitOfNumber(ReceiptMain.ActualTotal, 15);
             ReceiptMain.ActualTotal11 = StringHelper.GetDigitOfNumber(ReceiptMain.ActualTotal, 14);

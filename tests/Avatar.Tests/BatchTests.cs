@@ -106,6 +106,9 @@ namespace Avatar.Tests
             Assert.Equal(200m, DgvHelper.GetDecimal(f.dgvMain, 0, "Total"));
             Assert.Equal(180m, DgvHelper.GetDecimal(f.dgvMain, 0, "ActualTotal"));
             Assert.Equal("", Cell(f.dgvMain, 1, "Total"));
+            f.dgvDetail.Rows[0].Cells["Num"].Value = 0;
+            Assert.Equal("", Cell(f.dgvDetail, 0, "SubTotal"));
+            Assert.Equal("", Cell(f.dgvDetail, 0, "ActualSubTotal"));
         }
 
         [Fact]
@@ -141,6 +144,21 @@ namespace Avatar.Tests
             Save(f);
             Assert.Equal(new[] { "错误" }, TestEnv.Dialogs);
             Assert.Equal(0, Query("select * from tb_ReceiptMain").Rows.Count);
+
+            // After a save, an empty grid saves nothing and previews no earlier receipt.
+            Fee(f, 0, "学费", 100);
+            Save(f);
+            DgvHelper.CleanAllRow(f.dgvMain);
+            TestEnv.Call(f, "btnAdd_Preview_Click", null, EventArgs.Empty);
+            Assert.DoesNotContain("打印预览", TestEnv.Dialogs);
+
+            // A student added after the fees has no total yet, so the whole batch is refused.
+            Student(f, 0, "王五");
+            Fee(f, 0, "学费", 100);
+            Student(f, 1, "李四");
+            Save(f);
+            Assert.Equal("错误", TestEnv.Dialogs.Last());
+            Assert.Equal(1, Query("select * from tb_ReceiptMain").Rows.Count);
         }
 
         [Fact]

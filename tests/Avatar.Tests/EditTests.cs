@@ -97,6 +97,9 @@ namespace Avatar.Tests
             Assert.Equal(26.668m, DgvHelper.GetDecimal(d, 1, "DiscountPrice"));
             Assert.Equal("33.34", Get<TextEdit>(f, "txtTotal").Text);
             Assert.Equal("26.67", Get<TextEdit>(f, "txtActualTotal").Text);
+            Cell(f, 1, "Num", "0");
+            Assert.Equal("", Cell(f, 1, "SubTotal"));
+            Assert.Equal("", Cell(f, 1, "ActualSubTotal"));
         }
 
         [Fact]
@@ -142,7 +145,10 @@ namespace Avatar.Tests
             Get<GridLookUpEdit>(f, "cbbStudentName").Text = "张三";
             Cell(f, 0, "GoodsName", "学费");
             Save(f);
-            Assert.Equal(new[] { "错误" }, TestEnv.Dialogs);
+            Cell(f, 0, "Num", "-1");
+            Cell(f, 0, "GoodsPrice", "100");
+            Save(f);
+            Assert.Equal(new[] { "错误", "错误" }, TestEnv.Dialogs);
             Assert.Empty(Query("select * from tb_ReceiptMain").Rows);
             Assert.Empty(Query("select * from tb_Student").Rows);
         }
@@ -230,7 +236,10 @@ namespace Avatar.Tests
             again.Show();
             TestEnv.Pump();
             Assert.Equal(2, again.cbbStatus.SelectedIndex);
-            Assert.Equal(!clock, Get<Timer>(again, "timerReceiptDate").Enabled);
+            Timer timer = Get<Timer>(again, "timerReceiptDate");
+            Assert.Equal(!clock, timer.Enabled);
+            again.Close();
+            Assert.False(timer.Enabled);
         }
 
         [Fact]

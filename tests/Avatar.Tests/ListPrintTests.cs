@@ -77,6 +77,7 @@ namespace Avatar.Tests
         public void EditingAChosenReceiptShowsItAndSavesTheChange()
         {
             TestEnv.Reset();
+            Assert.True(DBHelper.Insert(new StringBuilder("insert into tb_Template (Title, IsDefault, Content) values ('简单', 'False', 'x');")));
             TestEnv.StartMain();
             FillEdit("甲", 100);
             FrmEdit e = FrmEdit.Instance;
@@ -90,6 +91,13 @@ namespace Avatar.Tests
             Assert.Equal("甲", TestEnv.Get<Control>(e, "cbbStudentName").Text);
             Assert.Equal("学费", e.dgvDetail.Rows[0].Cells["GoodsName"].Value);
             Assert.Equal("", TestEnv.Get<Control>(e, "cbbMainRemark").Text);
+
+            // An edit through a template that fails the total check prints nothing.
+            e.dgvDetail.Rows[0].Cells["GoodsPrice"].Value = 0;
+            TestEnv.Call(e, "btnEdit_ShowDropDownControl", null, null);
+            TestEnv.Get<PopupMenu>(e, "pmTemplate").ItemLinks.Single(l => l.Item.Caption == "简单").Item.PerformClick();
+            Assert.Equal("错误", TestEnv.Dialogs.Last());
+            Assert.DoesNotContain("打印预览", TestEnv.Dialogs);
             e.dgvDetail.Rows[0].Cells["GoodsPrice"].Value = 150;
             TestEnv.Call(e, "btnEdit_Click", e.btnEdit, EventArgs.Empty);
 
