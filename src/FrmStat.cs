@@ -248,38 +248,38 @@ namespace Avatar
             return value == null ? null : value.Replace("'", "''");
         }
 
-        private void Stat_Rectipt()
+        private void Stat_Receipt()
         {
-            StringBuilder builderI = new StringBuilder();
-            builderI.Append(" select * ");
-            builderI.Append(" from  tb_ReceiptMain ");
+            StringBuilder builderMain = new StringBuilder();
+            builderMain.Append(" select * ");
+            builderMain.Append(" from  tb_ReceiptMain ");
 
             // Rows flagged as deleted are left out, and a null flag counts as not deleted.
-            builderI.Append(" where  IfNull(IsDeleted,0) <> 1 ");
+            builderMain.Append(" where  IfNull(IsDeleted,0) <> 1 ");
 
             // Users without the admin power see only receipts they created when the own-only
             // setting is on. The same rule is repeated in Stat_Sale and Stat_Timetable, so all
             // three must change together.
-            if (CurrentUser.Power != "管理员" && Setting.IsOnlyShowOwn) builderI.Append(" and Creator ='" + EscapeSql(CurrentUser.Username) + "'");
+            if (CurrentUser.Power != "管理员" && Setting.IsOnlyShowOwn) builderMain.Append(" and Creator ='" + EscapeSql(CurrentUser.Username) + "'");
             // Each filter applies only while its check box is ticked. The editor's value is
             // ignored when the box is unticked.
-            if (chkBeginDate.Checked)           builderI.Append(" and ReceiptDate >='" + EscapeSql(ReceiptMain.BeginDate) + "'");
-            if (chkEndDate.Checked)         builderI.Append(" and ReceiptDate <='" + EscapeSql(ReceiptMain.EndDate) + "'");
-            if (chkPaytype.Checked)       builderI.Append(" and Paytype      ='" + EscapeSql(ReceiptMain.Paytype) + "'");
-            if (chkStatus.Checked)       builderI.Append(" and Status       ='" + EscapeSql(ReceiptMain.Status) + "'");
-            if (chkGrade.Checked)        builderI.Append(" and Grade        ='" + EscapeSql(Student.Grade) + "'");
-            if (chkMajor.Checked)        builderI.Append(" and Major        ='" + EscapeSql(Course.Major) + "'");
-            if (chkTeacher.Checked)      builderI.Append(" and Teacher      ='" + EscapeSql(Course.Teacher) + "'");
-            if (chkClasstime.Checked)    builderI.Append(" and Classtime    ='" + EscapeSql(Course.Classtime) + "'");
-            if (chkPayee.Checked)        builderI.Append(" and Payee   ='" + EscapeSql(ReceiptMain.Payee) + "'");
+            if (chkBeginDate.Checked)           builderMain.Append(" and ReceiptDate >='" + EscapeSql(ReceiptMain.BeginDate) + "'");
+            if (chkEndDate.Checked)         builderMain.Append(" and ReceiptDate <='" + EscapeSql(ReceiptMain.EndDate) + "'");
+            if (chkPaytype.Checked)       builderMain.Append(" and Paytype      ='" + EscapeSql(ReceiptMain.Paytype) + "'");
+            if (chkStatus.Checked)       builderMain.Append(" and Status       ='" + EscapeSql(ReceiptMain.Status) + "'");
+            if (chkGrade.Checked)        builderMain.Append(" and Grade        ='" + EscapeSql(Student.Grade) + "'");
+            if (chkMajor.Checked)        builderMain.Append(" and Major        ='" + EscapeSql(Course.Major) + "'");
+            if (chkTeacher.Checked)      builderMain.Append(" and Teacher      ='" + EscapeSql(Course.Teacher) + "'");
+            if (chkClasstime.Checked)    builderMain.Append(" and Classtime    ='" + EscapeSql(Course.Classtime) + "'");
+            if (chkPayee.Checked)        builderMain.Append(" and Payee   ='" + EscapeSql(ReceiptMain.Payee) + "'");
 
             // Detail rows are loaded without any filter, ordered by their index within a receipt.
-            StringBuilder builderII = new StringBuilder();
-            builderII.Append(" select *                ");
-            builderII.Append(" from   tb_ReceiptDetail ");
-            builderII.Append(" order  by [index]       ");
+            StringBuilder builderDetail = new StringBuilder();
+            builderDetail.Append(" select *                ");
+            builderDetail.Append(" from   tb_ReceiptDetail ");
+            builderDetail.Append(" order  by [index]       ");
 
-            GcHelper.Bind(gcStat_Receipt, builderI, builderII);
+            GcHelper.Bind(gcStat_Receipt, builderMain, builderDetail);
         }
 
         private void Stat_Sale()
@@ -367,7 +367,7 @@ namespace Avatar
             // GetContent must run first, because the three queries read the filter values from the
             // static fields it fills, not from the editors.
             GetContent();
-            Stat_Rectipt();
+            Stat_Receipt();
             Stat_Sale();
             Stat_Timetable();
         }
@@ -456,7 +456,7 @@ namespace Avatar
             if (name == "展开全部节点")
             {
                 barBtnExpand.Caption = "收缩全部节点";
-                GcHelper.ExpandedAllRows(gvStat_ReceiptMain);
+                GcHelper.ExpandAllRows(gvStat_ReceiptMain);
             }
             if (name == "收缩全部节点")
             {

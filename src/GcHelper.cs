@@ -101,8 +101,8 @@ namespace Avatar
         }
         #endregion
 
-        #region ExpandedAllRows / CollapseAllRows 展开、收缩全部明细
-        public static void ExpandedAllRows(GridView gv)
+        #region ExpandAllRows / CollapseAllRows 展开、收缩全部明细
+        public static void ExpandAllRows(GridView gv)
         {
             for (int i = 0; i < gv.RowCount; i++) gv.SetMasterRowExpanded(i, true);
         }
