@@ -1,3 +1,4 @@
+using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
@@ -138,7 +139,7 @@ namespace Avatar
             GcHelper.Setting(gcStat_Receipt);
 
             GcHelper.AddColumn(gvStat_ReceiptMain, "Id", "Id", false);
-            GcHelper.AddColumn(gvStat_ReceiptMain, "Status", "单据状态", 3);
+            GcHelper.AddColumn(gvStat_ReceiptMain, "Status", "单据状态", SummaryItemType.Count);
             GcHelper.AddColumn(gvStat_ReceiptMain, "ReceiptNo", "单据编号", true);
             GcHelper.AddColumn(gvStat_ReceiptMain, "ReceiptDate", "开单日期", "yyyy-MM-dd HH:mm:ss");
             GcHelper.AddColumn(gvStat_ReceiptMain, "Grade", "班级信息", true);
@@ -148,8 +149,8 @@ namespace Avatar
             GcHelper.AddColumn(gvStat_ReceiptMain, "Major", "上课内容", true);
             GcHelper.AddColumn(gvStat_ReceiptMain, "Teacher", "上课老师", true);
             GcHelper.AddColumn(gvStat_ReceiptMain, "Classtime", "上课时间", true);
-            GcHelper.AddColumn(gvStat_ReceiptMain, "Total", "合计金额", 0);
-            GcHelper.AddColumn(gvStat_ReceiptMain, "ActualTotal", "合计实收", 0);
+            GcHelper.AddColumn(gvStat_ReceiptMain, "Total", "合计金额", SummaryItemType.Sum);
+            GcHelper.AddColumn(gvStat_ReceiptMain, "ActualTotal", "合计实收", SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_ReceiptMain, "Paytype", "收款方式", true);
             GcHelper.AddColumn(gvStat_ReceiptMain, "Payee", "收款人员", true);
             GcHelper.AddColumn(gvStat_ReceiptMain, "Creator", "创建人", true);
@@ -166,18 +167,18 @@ namespace Avatar
             GcHelper.AddColumn(gvStat_ReceiptMain, "DataLastEditor", "最后修改单据人", true);
             GcHelper.AddColumn(gvStat_ReceiptMain, "DataLastEditTime", "最后修改单据时间", "yyyy-MM-dd HH:mm:ss");
 
-            GcHelper.AddColumn(gvStat_ReceiptDetail, "Index", "序号", 3);
+            GcHelper.AddColumn(gvStat_ReceiptDetail, "Index", "序号", SummaryItemType.Count);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "GoodsNo", "商品编号", true);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "GoodsName", "商品名称", true);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "GoodsSpec", "规格", true);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "GoodsVer", "型号", true);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "GoodsUnit", "单位", true);
-            GcHelper.AddColumn(gvStat_ReceiptDetail, "Num", "数量", 0);
+            GcHelper.AddColumn(gvStat_ReceiptDetail, "Num", "数量", SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "GoodsPrice", "单价", true);
-            GcHelper.AddColumn(gvStat_ReceiptDetail, "SubTotal", "金额", 0);
+            GcHelper.AddColumn(gvStat_ReceiptDetail, "SubTotal", "金额", SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "Discount", "折扣", true);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "DiscountPrice", "折扣价", true);
-            GcHelper.AddColumn(gvStat_ReceiptDetail, "ActualSubTotal", "实收金额", 0);
+            GcHelper.AddColumn(gvStat_ReceiptDetail, "ActualSubTotal", "实收金额", SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "Enterprise", "生产企业", true);
             GcHelper.AddColumn(gvStat_ReceiptDetail, "DetailRemark", "明细备注", true);
         }
@@ -186,24 +187,24 @@ namespace Avatar
         {
             GcHelper.Setting(gcStat_Sale);
 
-            GcHelper.AddColumn(gvStat_Sale, "GoodsNo", "商品编号", 3);
+            GcHelper.AddColumn(gvStat_Sale, "GoodsNo", "商品编号", SummaryItemType.Count);
             GcHelper.AddColumn(gvStat_Sale, "GoodsName", "商品名称", true);
             GcHelper.AddColumn(gvStat_Sale, "GoodsSpec", "规格", true);
             GcHelper.AddColumn(gvStat_Sale, "GoodsVer", "型号", true);
             GcHelper.AddColumn(gvStat_Sale, "GoodsUnit", "单位", true);
-            GcHelper.AddColumn(gvStat_Sale, "SumNum", "数量", 0);
+            GcHelper.AddColumn(gvStat_Sale, "SumNum", "数量", SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_Sale, "GoodsPrice", "单价", true);
-            GcHelper.AddColumn(gvStat_Sale, "SumSubTotal", "金额", 0);
+            GcHelper.AddColumn(gvStat_Sale, "SumSubTotal", "金额", SummaryItemType.Sum);
             GcHelper.AddColumn(gvStat_Sale, "Discount", "折扣", true);
             GcHelper.AddColumn(gvStat_Sale, "DiscountPrice", "折扣价", true);
-            GcHelper.AddColumn(gvStat_Sale, "SumActualSubTotal", "实收金额", 0);
+            GcHelper.AddColumn(gvStat_Sale, "SumActualSubTotal", "实收金额", SummaryItemType.Sum);
         }
 
         private void InitColumn_Timetable()
         {
             GcHelper.Setting(gcStat_Timetable);
 
-            GcHelper.AddColumn(gvStat_Timetable, "Status", "单据状态", 3);
+            GcHelper.AddColumn(gvStat_Timetable, "Status", "单据状态", SummaryItemType.Count);
             GcHelper.AddColumn(gvStat_Timetable, "ReceiptNo", "单据编号", true);
             GcHelper.AddColumn(gvStat_Timetable, "ReceiptDate", "开单日期", "yyyy-MM-dd HH:mm:ss");
             GcHelper.AddColumn(gvStat_Timetable, "Grade", "班级信息", true);

@@ -39,10 +39,10 @@ namespace Avatar
             SetColumn(gv, field, caption, visible, SummaryItemType.None, "");
         }
 
-        /// <summary>A visible column with a footer summary (0 Sum, 3 Count).</summary>
-        public static void AddColumn(GridView gv, string field, string caption, int summaryType)
+        /// <summary>A visible column with a footer summary.</summary>
+        public static void AddColumn(GridView gv, string field, string caption, SummaryItemType summaryType)
         {
-            SetColumn(gv, field, caption, true, (SummaryItemType)summaryType, "");
+            SetColumn(gv, field, caption, true, summaryType, "");
         }
 
         /// <summary>A visible date column shown in the given format.</summary>

@@ -2,6 +2,5 @@
 // project's callers. DevExpress.Data: the footer summary kinds.
 namespace DevExpress.Data
 {
-    /// <summary>In this order, so that (SummaryItemType)0 is Sum and (SummaryItemType)3 is Count.</summary>
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
 }
