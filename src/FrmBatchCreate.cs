@@ -35,10 +35,8 @@ namespace Avatar
             DgvHelper.InitColumn(dgvGoods, false, false);
             // Sets how many blank rows each grid starts with. The count comes from the ini file
             // and defaults to 20 when the key is missing.
-            int rows = IniHelper.GetInt("Main", "MainRows", 20);
-            dgvMain.Rows.Add(rows);
-            int detailRows = IniHelper.GetInt("Main", "DetailRows", 20);
-            dgvDetail.Rows.Add(detailRows);
+            dgvMain.Rows.Add(IniHelper.GetInt("Main", "MainRows", 20));
+            dgvDetail.Rows.Add(Setting.DetailRows);
 
             //背景弹窗设置
             btnOperation.MenuManager = barManager1;

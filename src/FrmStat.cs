@@ -41,7 +41,7 @@ namespace Avatar
             InitCourseColumn();
             InitCourseData();
 
-            CBoxEditHelper.InitComboBoxEdit(new DevExpress.XtraEditors.ComboBoxEdit[] { cbbPayee }, "tb_User", "Username", false, -1);
+            CBoxEditHelper.InitComboBoxEdit(cbbPayee, "tb_User", "Username", false, -1);
             CBoxEditHelper.InitComboBoxEdit(cbbStatus, "tb_Status", false, -1);
             CBoxEditHelper.InitComboBoxEdit(cbbGrade, "tb_Grade", false, -1);
             CBoxEditHelper.InitCheckedComboBoxEdit(cbbPaytype, "tb_Paytype", "Content", false);
