@@ -641,7 +641,7 @@ namespace Avatar
         #region dgvDetail_EditingControlShowing 编辑器控件初始化后
         private void dgvDetail_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            if (e.Control is System.Windows.Forms.TextBox)
+            if (e.Control is TextBox)
             {
                 // The grid reuses one editing box, so the search wired for an earlier cell is
                 // taken off first.
@@ -654,7 +654,7 @@ namespace Avatar
                     tb.TextChanged += goodsSearch = new EventHandler((sender1, e1) =>
                     {
                         // Each change in the text reruns the goods search with the typed text.
-                        InitPopupGoods(((sender1 as TextBox).Text));
+                        InitPopupGoods((sender1 as TextBox).Text);
                     });
                 }
             }
@@ -1170,10 +1170,10 @@ namespace Avatar
         }
         #endregion
 
-        #region AddReceiptDetail 添加收据表ReceiptDetai
+        #region AddReceiptDetail 添加收据表ReceiptDetail
 
         /// <summary>
-        /// 添加收据表ReceiptDetai
+        /// 添加收据表ReceiptDetail
         /// </summary>
         private StringBuilder AddReceiptDetail()
         {
@@ -1200,7 +1200,7 @@ namespace Avatar
                 Goods.Enterprise = DgvHelper.GetString(dgvDetail, i, "Enterprise");
                 Goods.DetailRemark = DgvHelper.GetString(dgvDetail, i, "DetailRemark");
 
-                //处理the Subtotal values
+                //处理数量和小计
                 ReceiptDetail.Num = DgvHelper.GetDecimal(dgvDetail, i, "Num");
                 ReceiptDetail.NumBig = RMBHelper.NumberToCHS(DgvHelper.GetDecimal(dgvDetail, i, "Num"));
 

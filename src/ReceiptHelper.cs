@@ -92,14 +92,14 @@ namespace Avatar
         {
             if (string.IsNullOrEmpty(Student.StudentName)) return "";
 
-            string where = " where Grade ='" + Q(Student.Grade) + "' and StudentName ='" + Q(Student.StudentName) + "'";
+            string where = " where Grade ='" + EscapeSql(Student.Grade) + "' and StudentName ='" + EscapeSql(Student.StudentName) + "'";
             StringBuilder SQL = new StringBuilder();
             SQL.Append(" update tb_Student set ");
-            SQL.Append(" StudentPhone   ='" + Q(Student.StudentPhone) + "',");
-            SQL.Append(" StudentAddress ='" + Q(Student.StudentAddress) + "'");
+            SQL.Append(" StudentPhone   ='" + EscapeSql(Student.StudentPhone) + "',");
+            SQL.Append(" StudentAddress ='" + EscapeSql(Student.StudentAddress) + "'");
             SQL.Append(where + ";");
             SQL.Append(" insert into tb_Student (Grade, StudentName, StudentPhone, StudentAddress)");
-            SQL.Append(" select '" + Q(Student.Grade) + "','" + Q(Student.StudentName) + "','" + Q(Student.StudentPhone) + "','" + Q(Student.StudentAddress) + "'");
+            SQL.Append(" select '" + EscapeSql(Student.Grade) + "','" + EscapeSql(Student.StudentName) + "','" + EscapeSql(Student.StudentPhone) + "','" + EscapeSql(Student.StudentAddress) + "'");
             SQL.Append(" where not exists (select 1 from tb_Student" + where + ");");
             return SQL.ToString();
         }
@@ -111,14 +111,14 @@ namespace Avatar
         {
             if (string.IsNullOrEmpty(Course.Major)) return "";
 
-            string where = " where Major ='" + Q(Course.Major) + "'";
+            string where = " where Major ='" + EscapeSql(Course.Major) + "'";
             StringBuilder SQL = new StringBuilder();
             SQL.Append(" update tb_Course set ");
-            SQL.Append(" Teacher   ='" + Q(Course.Teacher) + "',");
-            SQL.Append(" Classtime ='" + Q(Course.Classtime) + "'");
+            SQL.Append(" Teacher   ='" + EscapeSql(Course.Teacher) + "',");
+            SQL.Append(" Classtime ='" + EscapeSql(Course.Classtime) + "'");
             SQL.Append(where + ";");
             SQL.Append(" insert into tb_Course (Major, Teacher, Classtime)");
-            SQL.Append(" select '" + Q(Course.Major) + "','" + Q(Course.Teacher) + "','" + Q(Course.Classtime) + "'");
+            SQL.Append(" select '" + EscapeSql(Course.Major) + "','" + EscapeSql(Course.Teacher) + "','" + EscapeSql(Course.Classtime) + "'");
             SQL.Append(" where not exists (select 1 from tb_Course" + where + ");");
             return SQL.ToString();
         }
@@ -131,22 +131,22 @@ namespace Avatar
             // Goods are keyed by their number, so goods without a number are not kept.
             if (string.IsNullOrEmpty(Goods.GoodsNo) || string.IsNullOrEmpty(Goods.GoodsName)) return "";
 
-            string where = " where GoodsNo ='" + Q(Goods.GoodsNo) + "'";
+            string where = " where GoodsNo ='" + EscapeSql(Goods.GoodsNo) + "'";
             StringBuilder SQL = new StringBuilder();
             SQL.Append(" update tb_Goods set ");
-            SQL.Append(" GoodsName     ='" + Q(Goods.GoodsName) + "',");
-            SQL.Append(" GoodsSpec     ='" + Q(Goods.GoodsSpec) + "',");
-            SQL.Append(" GoodsVer      ='" + Q(Goods.GoodsVer) + "',");
-            SQL.Append(" GoodsUnit     ='" + Q(Goods.GoodsUnit) + "',");
-            SQL.Append(" GoodsPrice    =" + N(Goods.GoodsPrice) + ",");
-            SQL.Append(" Discount      =" + N(Goods.Discount) + ",");
-            SQL.Append(" DiscountPrice =" + N(Goods.DiscountPrice) + ",");
-            SQL.Append(" Enterprise    ='" + Q(Goods.Enterprise) + "',");
-            SQL.Append(" DetailRemark  ='" + Q(Goods.DetailRemark) + "'");
+            SQL.Append(" GoodsName     ='" + EscapeSql(Goods.GoodsName) + "',");
+            SQL.Append(" GoodsSpec     ='" + EscapeSql(Goods.GoodsSpec) + "',");
+            SQL.Append(" GoodsVer      ='" + EscapeSql(Goods.GoodsVer) + "',");
+            SQL.Append(" GoodsUnit     ='" + EscapeSql(Goods.GoodsUnit) + "',");
+            SQL.Append(" GoodsPrice    =" + SqlNumber(Goods.GoodsPrice) + ",");
+            SQL.Append(" Discount      =" + SqlNumber(Goods.Discount) + ",");
+            SQL.Append(" DiscountPrice =" + SqlNumber(Goods.DiscountPrice) + ",");
+            SQL.Append(" Enterprise    ='" + EscapeSql(Goods.Enterprise) + "',");
+            SQL.Append(" DetailRemark  ='" + EscapeSql(Goods.DetailRemark) + "'");
             SQL.Append(where + ";");
             SQL.Append(" insert into tb_Goods (GoodsNo, GoodsName, GoodsSpec, GoodsVer, GoodsUnit, GoodsPrice, Discount, DiscountPrice, Enterprise, DetailRemark)");
-            SQL.Append(" select '" + Q(Goods.GoodsNo) + "','" + Q(Goods.GoodsName) + "','" + Q(Goods.GoodsSpec) + "','" + Q(Goods.GoodsVer) + "','" + Q(Goods.GoodsUnit) + "',");
-            SQL.Append(N(Goods.GoodsPrice) + "," + N(Goods.Discount) + "," + N(Goods.DiscountPrice) + ",'" + Q(Goods.Enterprise) + "','" + Q(Goods.DetailRemark) + "'");
+            SQL.Append(" select '" + EscapeSql(Goods.GoodsNo) + "','" + EscapeSql(Goods.GoodsName) + "','" + EscapeSql(Goods.GoodsSpec) + "','" + EscapeSql(Goods.GoodsVer) + "','" + EscapeSql(Goods.GoodsUnit) + "',");
+            SQL.Append(SqlNumber(Goods.GoodsPrice) + "," + SqlNumber(Goods.Discount) + "," + SqlNumber(Goods.DiscountPrice) + ",'" + EscapeSql(Goods.Enterprise) + "','" + EscapeSql(Goods.DetailRemark) + "'");
             SQL.Append(" where not exists (select 1 from tb_Goods" + where + ");");
             return SQL.ToString();
         }
@@ -154,12 +154,12 @@ namespace Avatar
         /// <summary>
         /// 单引号写成两个，值放进 SQL 的 '...' 中
         /// </summary>
-        private static string Q(string value)
+        private static string EscapeSql(string value)
         {
             return value == null ? "" : value.Replace("'", "''");
         }
 
-        private static string N(decimal value)
+        private static string SqlNumber(decimal value)
         {
             return value.ToString(CultureInfo.InvariantCulture);
         }
