@@ -453,18 +453,18 @@ namespace Avatar
         /// </summary>
         private void popupMenuItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            string name = e.Item.Caption;
-            if (name == "展开全部节点")
+            string caption = e.Item.Caption;
+            if (caption == "展开全部节点")
             {
                 barBtnExpand.Caption = "收缩全部节点";
                 GcHelper.ExpandAllRows(gvStat_ReceiptMain);
             }
-            if (name == "收缩全部节点")
+            if (caption == "收缩全部节点")
             {
                 barBtnExpand.Caption = "展开全部节点";
                 GcHelper.CollapseAllRows(gvStat_ReceiptMain);
             }
-            if (name == "恢复默认显示格式")
+            if (caption == "恢复默认显示格式")
             {
                 // Columns are rebuilt before the saved layout is deleted, so the grid falls back
                 // to the code-defined columns.
